@@ -78,6 +78,20 @@ public static class Host
         return baked;
     }
 
+    public static (CoherenceSync sync, CoherenceSyncBaked baked) Spawn(int index, string archetypeName, IClient client, bool usesLODsAtRuntime = true)
+    {
+        var prefab = MakePrefab(index, archetypeName, usesLODsAtRuntime);
+        var baked = AddBaked(prefab, index, client);
+        return (prefab.GetComponent<CoherenceSync>(), baked);
+    }
+
+    /// <summary>Whether the player's input buffer holds an input for that frame.</summary>
+    public static bool IsBuffered(CoherenceSync sync, long frame)
+    {
+        var buffer = sync.Input.internalRequestBuffer();
+        return buffer is InputBuffer<PlayerHuman> human ? human.TryGetInput(frame, out _) : ((InputBuffer<PlayerTree>)buffer).TryGetInput(frame, out _);
+    }
+
     /// <summary>The animator component as the prefab's bindings fill it, with the mask of their fields.</summary>
     public static (ICoherenceComponentData data, uint mask) SampleBindings(CoherenceSync sync)
     {
@@ -138,9 +152,7 @@ public static class Host
                 Console.WriteLine($"{name}: not in the archetype table");
                 continue;
             }
-            var prefab = MakePrefab(index, name, true);
-            var baked = AddBaked(prefab, index, client);
-            var sync = prefab.GetComponent<CoherenceSync>();
+            var (sync, baked) = Spawn(index, name, client);
             foreach (var component in baked.CreateEntity())
             {
                 var back = ReadComponent(component.GetComponentType(), WriteComponent(component, ~0u));
@@ -148,14 +160,12 @@ public static class Host
             }
             if (PlayerBindings.ContainsKey(index))
             {
-                var animator = prefab.GetComponent<Animator>();
+                var animator = sync.GetComponent<Animator>();
                 animator.SetBool(Animator.StringToHash("IsMoving"), true);
                 animator.SetBool(Animator.StringToHash("GoingRight"), true);
                 var (data, mask) = SampleBindings(sync);
                 var back = ReadComponent(data.GetComponentType(), WriteComponent(data, mask));
-                var copy = MakePrefab(index, name, true);
-                AddBaked(copy, index, client);
-                var copySync = copy.GetComponent<CoherenceSync>();
+                var (copySync, _) = Spawn(index, name, client);
                 foreach (var binding in copySync.Bindings.OfType<BoolAnimatorParameterBinding>())
                 {
                     binding.ReceiveComponentData(back.data, back.mask);
@@ -167,9 +177,7 @@ public static class Host
                 var sent = client.Inputs[^1];
                 var input = SendInput(sent.input, sent.frame, sent.entity);
                 copySync.Input.internalOnInputReceived(input.input, input.frame);
-                var buffer = copySync.Input.internalRequestBuffer();
-                var buffered = buffer is InputBuffer<PlayerHuman> human ? human.TryGetInput(input.frame, out _) : ((InputBuffer<PlayerTree>)buffer).TryGetInput(input.frame, out _);
-                Console.WriteLine($"{name}: late fixed network update sent {sent.input.GetType().Name} for frame {sent.frame}, read back {input.input.GetType().Name} for frame {input.frame} of {input.entityId}, in the copy's buffer: {buffered}");
+                Console.WriteLine($"{name}: late fixed network update sent {sent.input.GetType().Name} for frame {sent.frame}, read back {input.input.GetType().Name} for frame {input.frame} of {input.entityId}, in the copy's buffer: {IsBuffered(copySync, input.frame)}");
             }
             var request = SendCommand(Definition.CreateAuthorityRequest((ClientID)7, AuthorityType.Full), sync.EntityID);
             Definition.TryGetAuthorityRequestCommand(request.command, out var requester, out var authType);

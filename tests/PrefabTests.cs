@@ -10,20 +10,13 @@ using Xunit;
 /// <summary>The baked behaviours of the prefabs, woken and driven as the engine and the SDK do.</summary>
 public class PrefabTests
 {
-    static (CoherenceSync sync, CoherenceSyncBaked baked) Spawn(int index, string name, Client client, bool lods = true)
-    {
-        var prefab = Host.MakePrefab(index, name, lods);
-        var baked = Host.AddBaked(prefab, index, client);
-        return (prefab.GetComponent<CoherenceSync>(), baked);
-    }
-
     [Fact]
     public void EveryPrefabCreatesItsEntityByArchetype()
     {
         Assert.Equal(Enumerable.Range(0, 23), Archetypes.IndexForName.Values);
         foreach (var (name, index) in Archetypes.IndexForName)
         {
-            var (sync, baked) = Spawn(index, name, new Client());
+            var (sync, baked) = Host.Spawn(index, name, new Client());
             Assert.False(sync.usingReflection);
             var component = Assert.IsType<ArchetypeComponent>(Assert.Single(baked.CreateEntity()));
             Assert.Equal(index, component.index);
@@ -35,11 +28,11 @@ public class PrefabTests
     {
         foreach (var (index, name, lods) in new[] { (21, "Trap_ba06265ea0ce0496daed310dbe2a5c20", false), (21, "trap_ba06265ea0ce0496daed310dbe2a5c20", true), (15, "PlayerHuman", true) })
         {
-            var (sync, baked) = Spawn(index, name, new Client(), lods);
+            var (sync, baked) = Host.Spawn(index, name, new Client(), lods);
             Assert.Null(baked.CreateEntity());
             Assert.Contains($"Unable to find archetype {name} in dictionary", sync.logger.Lines.Last());
         }
-        Assert.Equal(22, Spawn(22, "trap__char_32_1_457588b80d22e4245966566d77356d43", new Client()).baked.CreateEntity().Cast<ArchetypeComponent>().Single().index);
+        Assert.Equal(22, Host.Spawn(22, "trap__char_32_1_457588b80d22e4245966566d77356d43", new Client()).baked.CreateEntity().Cast<ArchetypeComponent>().Single().index);
     }
 
     [Fact]
@@ -47,7 +40,7 @@ public class PrefabTests
     {
         foreach (var (name, index) in Archetypes.IndexForName)
         {
-            var (sync, baked) = Spawn(index, name, new Client());
+            var (sync, baked) = Host.Spawn(index, name, new Client());
             baked.ReceiveCommand(Host.SendCommand(new PersistenceReady(), sync.EntityID).command);
             Assert.EndsWith($"[{baked.GetType().Name}] Unhandled command: Coherence.Generated.PersistenceReady.", sync.logger.Lines.Single());
         }
@@ -58,7 +51,7 @@ public class PrefabTests
     {
         foreach (var (index, guids) in Host.PlayerBindings)
         {
-            var (sync, _) = Spawn(index, "player", new Client());
+            var (sync, _) = Host.Spawn(index, "player", new Client());
             Assert.Equal(guids.Select(g => g.guid), sync.Bindings.Select(b => b.guid));
             Assert.All(sync.Bindings, b => Assert.StartsWith("Binding_", b.GetType().Name));
             var animator = sync.GetComponent<Animator>();
@@ -69,7 +62,7 @@ public class PrefabTests
             Assert.Equal(15u, mask);
             Assert.Equal(102u + (uint)index - 15, data.GetComponentType());
             var back = Host.ReadComponent(data.GetComponentType(), Host.WriteComponent(data, mask));
-            var (copy, _) = Spawn(index, "player", new Client());
+            var (copy, _) = Host.Spawn(index, "player", new Client());
             foreach (var binding in copy.Bindings.Cast<BoolAnimatorParameterBinding>())
             {
                 binding.ReceiveComponentData(back.data, back.mask);
@@ -101,15 +94,14 @@ public class PrefabTests
         foreach (var index in Host.PlayerBindings.Keys)
         {
             var client = new Client();
-            var (sync, _) = Spawn(index, "player", client);
+            var (sync, _) = Host.Spawn(index, "player", client);
             sync.Input.CurrentSimulationFrame = 12;
             sync.MonoBridge.LateFixedNetworkUpdate();
             var (input, frame, entity) = Assert.Single(client.Inputs);
             Assert.Equal((index == 15 ? typeof(PlayerHuman) : typeof(PlayerTree), 12L, sync.EntityID), (input.GetType(), frame, entity));
 
             sync.Input.internalOnInputReceived(input, 30);
-            var buffer = sync.Input.internalRequestBuffer();
-            Assert.True(buffer is InputBuffer<PlayerHuman> human ? human.TryGetInput(30, out _) : ((InputBuffer<PlayerTree>)buffer).TryGetInput(30, out _));
+            Assert.True(Host.IsBuffered(sync, 30));
 
             sync.Input.internalSetButtonState("Jump", true);
             Assert.Equal(default, sync.Input.internalGetAxisState("Move", null));
@@ -127,7 +119,7 @@ public class PrefabTests
         foreach (var index in Host.PlayerBindings.Keys)
         {
             var client = new Client();
-            var (sync, baked) = Spawn(index, "player", client);
+            var (sync, baked) = Host.Spawn(index, "player", client);
             baked.SendInputState();
             baked.SendInputState();
             sync.Input.CurrentSimulationFrame = 1;

@@ -110,19 +110,13 @@ namespace Coherence.Toolkit
             return entry.frame == frame;
         }
 
-        /// <summary>Takes the oldest queued input whose frame has been reached.</summary>
+        /// <summary>Takes the oldest input queued for sending.</summary>
         public bool DequeueForSending(long currentFrame, out long frame, out T input, out bool hasMore)
         {
-            frame = default;
-            input = default;
-            if (toSend.Count == 0 || toSend.Peek().frame > currentFrame + delay)
-            {
-                hasMore = false;
-                return false;
-            }
-            (frame, input) = toSend.Dequeue();
+            var dequeued = toSend.TryDequeue(out var entry);
+            (frame, input) = entry;
             hasMore = toSend.Count > 0;
-            return true;
+            return dequeued;
         }
     }
 
