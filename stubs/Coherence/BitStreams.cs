@@ -184,33 +184,17 @@ namespace Coherence.Serializer
         public void WriteFloat(float value, FloatMeta meta) => stream.WriteBits(BitConverter.SingleToUInt32Bits(value), 32);
         public void WriteDouble(double value) => stream.WriteUint64(BitConverter.DoubleToUInt64Bits(value));
 
-        public void WriteVector2(Vector2 value, FloatMeta meta)
-        {
-            WriteFloat(value.x, meta);
-            WriteFloat(value.y, meta);
-        }
+        public void WriteVector2(Vector2 value, FloatMeta meta) => WriteFloats(meta, value.x, value.y);
+        public void WriteVector3(Vector3 value, FloatMeta meta) => WriteFloats(meta, value.x, value.y, value.z);
+        public void WriteQuaternion(Quaternion value, FloatMeta meta) => WriteFloats(meta, value.x, value.y, value.z, value.w);
+        public void WriteColor(Color value, FloatMeta meta) => WriteFloats(meta, value.r, value.g, value.b, value.a);
 
-        public void WriteVector3(Vector3 value, FloatMeta meta)
+        void WriteFloats(FloatMeta meta, params float[] values)
         {
-            WriteFloat(value.x, meta);
-            WriteFloat(value.y, meta);
-            WriteFloat(value.z, meta);
-        }
-
-        public void WriteQuaternion(Quaternion value, FloatMeta meta)
-        {
-            WriteFloat(value.x, meta);
-            WriteFloat(value.y, meta);
-            WriteFloat(value.z, meta);
-            WriteFloat(value.w, meta);
-        }
-
-        public void WriteColor(Color value, FloatMeta meta)
-        {
-            WriteFloat(value.r, meta);
-            WriteFloat(value.g, meta);
-            WriteFloat(value.b, meta);
-            WriteFloat(value.a, meta);
+            foreach (var value in values)
+            {
+                WriteFloat(value, meta);
+            }
         }
 
         /// <summary>A byte of length, so at most 255 bytes of UTF-8.</summary>
