@@ -195,16 +195,16 @@ namespace Coherence.Generated
         static Definition()
         {
             var dict = new Dictionary<uint, string>();
-            dict.Add(0, "WorldPosition");
-            dict.Add(1, "WorldOrientation");
-            dict.Add(2, "LocalUser");
-            dict.Add(3, "WorldPositionQuery");
-            dict.Add(4, "ArchetypeComponent");
-            dict.Add(5, "Persistence");
-            dict.Add(6, "ConnectedEntity");
-            dict.Add(7, "UniqueID");
-            dict.Add(8, "Connection");
-            dict.Add(9, "Global");
+            dict.Add(InternalWorldPosition, "WorldPosition");
+            dict.Add(InternalWorldOrientation, "WorldOrientation");
+            dict.Add(InternalLocalUser, "LocalUser");
+            dict.Add(InternalWorldPositionQuery, "WorldPositionQuery");
+            dict.Add(InternalArchetypeComponent, "ArchetypeComponent");
+            dict.Add(InternalPersistence, "Persistence");
+            dict.Add(InternalConnectedEntity, "ConnectedEntity");
+            dict.Add(InternalUniqueID, "UniqueID");
+            dict.Add(InternalConnection, "Connection");
+            dict.Add(InternalGlobal, "Global");
             dict.Add(InternalGlobalQuery, "GlobalQuery");
             dict.Add(InternalTag, "Tag");
             dict.Add(InternalTagQuery, "TagQuery");
@@ -358,52 +358,52 @@ namespace Coherence.Generated
 
             switch (componentType)
             {
-                case 0:              
+                case InternalWorldPosition:              
                     {
                         var value = WorldPosition.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 1:              
+                case InternalWorldOrientation:              
                     {
                         var value = WorldOrientation.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 2:              
+                case InternalLocalUser:              
                     {
                         var value = LocalUser.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 3:              
+                case InternalWorldPositionQuery:              
                     {
                         var value = WorldPositionQuery.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 4:              
+                case InternalArchetypeComponent:              
                     {
                         var value = ArchetypeComponent.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 5:              
+                case InternalPersistence:              
                     {
                         var value = Persistence.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 6:              
+                case InternalConnectedEntity:              
                     {
                         var value = ConnectedEntity.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 7:              
+                case InternalUniqueID:              
                     {
                         var value = UniqueID.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 8:              
+                case InternalConnection:              
                     {
                         var value = Connection.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
                     }
-                case 9:              
+                case InternalGlobal:              
                     {
                         var value = Global.Deserialize(stream);
                         return (value.Item1, value.Item2, value.Item3);
@@ -1138,34 +1138,34 @@ namespace Coherence.Generated
 
             switch (data.GetComponentType())
             {
-                case 0:
+                case InternalWorldPosition:
                     WorldPosition.Serialize((WorldPosition)data, mask, protocolStream);
                     break;
-                case 1:
+                case InternalWorldOrientation:
                     WorldOrientation.Serialize((WorldOrientation)data, mask, protocolStream);
                     break;
-                case 2:
+                case InternalLocalUser:
                     LocalUser.Serialize((LocalUser)data, mask, protocolStream);
                     break;
-                case 3:
+                case InternalWorldPositionQuery:
                     WorldPositionQuery.Serialize((WorldPositionQuery)data, mask, protocolStream);
                     break;
-                case 4:
+                case InternalArchetypeComponent:
                     ArchetypeComponent.Serialize((ArchetypeComponent)data, mask, protocolStream);
                     break;
-                case 5:
+                case InternalPersistence:
                     Persistence.Serialize((Persistence)data, mask, protocolStream);
                     break;
-                case 6:
+                case InternalConnectedEntity:
                     ConnectedEntity.Serialize((ConnectedEntity)data, mask, protocolStream);
                     break;
-                case 7:
+                case InternalUniqueID:
                     UniqueID.Serialize((UniqueID)data, mask, protocolStream);
                     break;
-                case 8:
+                case InternalConnection:
                     Connection.Serialize((Connection)data, mask, protocolStream);
                     break;
-                case 9:
+                case InternalGlobal:
                     Global.Serialize((Global)data, mask, protocolStream);
                     break;
                 case InternalGlobalQuery:
@@ -1457,17 +1457,17 @@ namespace Coherence.Generated
         {
             switch (commandType)
             {
-                case 0:
+                case InternalAuthorityRequest:
                     return AuthorityRequest.Deserialize(bitStream);
-                case 1:
+                case InternalAuthorityTransfer:
                     return AuthorityTransfer.Deserialize(bitStream);
-                case 2:
+                case InternalQuerySynced:
                     return QuerySynced.Deserialize(bitStream);
-                case 3:
+                case InternalAdoptOrphan:
                     return AdoptOrphan.Deserialize(bitStream);
-                case 4:
+                case InternalPersistenceReady:
                     return PersistenceReady.Deserialize(bitStream);
-                case 5:
+                case InternalGenericCommand:
                     return GenericCommand.Deserialize(bitStream);
                 default:
                     return null;
@@ -1478,9 +1478,9 @@ namespace Coherence.Generated
         {
             switch (inputType)
             {
-                case 0:
+                case InternalPlayerHuman:
                     return PlayerHuman.Deserialize(bitStream);
-                case 1:
+                case InternalPlayerTree:
                     return PlayerTree.Deserialize(bitStream);
                 default:
                     return null;
@@ -1522,22 +1522,22 @@ namespace Coherence.Generated
         {
             switch(commandType)
             {
-                case 0:
+                case InternalAuthorityRequest:
                     AuthorityRequest.Serialize((AuthorityRequest)data, bitStream);
                     break;
-                case 1:
+                case InternalAuthorityTransfer:
                     AuthorityTransfer.Serialize((AuthorityTransfer)data, bitStream);
                     break;
-                case 2:
+                case InternalQuerySynced:
                     QuerySynced.Serialize((QuerySynced)data, bitStream);
                     break;
-                case 3:
+                case InternalAdoptOrphan:
                     AdoptOrphan.Serialize((AdoptOrphan)data, bitStream);
                     break;
-                case 4:
+                case InternalPersistenceReady:
                     PersistenceReady.Serialize((PersistenceReady)data, bitStream);
                     break;
-                case 5:
+                case InternalGenericCommand:
                     GenericCommand.Serialize((GenericCommand)data, bitStream);
                     break;
             }
@@ -1550,12 +1550,12 @@ namespace Coherence.Generated
             
             switch (inputType)
             {
-                case 0:
+                case InternalPlayerHuman:
                 {
                     PlayerHuman.Serialize((PlayerHuman)inputData.Input, bitStream);
                     break;
                 }
-                case 1:
+                case InternalPlayerTree:
                 {
                     PlayerTree.Serialize((PlayerTree)inputData.Input, bitStream);
                     break;
@@ -1633,7 +1633,7 @@ namespace Coherence.Generated
 
         public bool IsConnectedEntity(ce::ICoherenceComponentData data)
         {
-            return data.GetComponentType() == 6;
+            return data.GetComponentType() == InternalConnectedEntity;
         }
 
         public ce::SerializeEntityID ExtractConnectedEntityID(ce::ICoherenceComponentData data)

@@ -27,7 +27,7 @@ namespace Coherence.Toolkit
 
         static void RemoveTagQuery(IClient client, SerializeEntityID liveQuery)
         {
-            client.RemoveComponents(liveQuery, new uint[] { 12 });
+            client.RemoveComponents(liveQuery, new uint[] { Definition.InternalTagQuery });
         }
     }
 }
