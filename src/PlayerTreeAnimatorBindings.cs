@@ -44,17 +44,16 @@ namespace Coherence.Generated
         {
             // The component must be this generated type, and any other type throws
             // InvalidCastException.
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            return m.IsMoving;
+            return ((PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent).IsMoving;
         }
 
         public override ICoherenceComponentData WriteComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
+            var castedComponent = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
             // Copies the current Animator value into the component and hands it back to the
             // caller.
-            m.IsMoving = Value;
-            return m;
+            castedComponent.IsMoving = Value;
+            return castedComponent;
         }
         public override ICoherenceComponentData CreateComponentData()
         {
@@ -85,15 +84,14 @@ namespace Coherence.Generated
 
         protected override bool ReadComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            return m.GoingLeft;
+            return ((PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent).GoingLeft;
         }
 
         public override ICoherenceComponentData WriteComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            m.GoingLeft = Value;
-            return m;
+            var castedComponent = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
+            castedComponent.GoingLeft = Value;
+            return castedComponent;
         }
         public override ICoherenceComponentData CreateComponentData()
         {
@@ -124,15 +122,14 @@ namespace Coherence.Generated
 
         protected override bool ReadComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            return m.GoingRight;
+            return ((PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent).GoingRight;
         }
 
         public override ICoherenceComponentData WriteComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            m.GoingRight = Value;
-            return m;
+            var castedComponent = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
+            castedComponent.GoingRight = Value;
+            return castedComponent;
         }
         public override ICoherenceComponentData CreateComponentData()
         {
@@ -163,15 +160,14 @@ namespace Coherence.Generated
 
         protected override bool ReadComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            return m.GoingBack;
+            return ((PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent).GoingBack;
         }
 
         public override ICoherenceComponentData WriteComponentData(ICoherenceComponentData coherenceComponent)
         {
-            PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214 m = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
-            m.GoingBack = Value;
-            return m;
+            var castedComponent = (PlayerTree_id16_UnityEngine__char_46_Animator_5624696503662188214)coherenceComponent;
+            castedComponent.GoingBack = Value;
+            return castedComponent;
         }
         public override ICoherenceComponentData CreateComponentData()
         {
