@@ -45,10 +45,10 @@ namespace Coherence.Generated
         {
             // Both must hold: LODs in use at runtime, and the archetype name in the baked table.
             // If either fails, the caller gets null, not an empty list.
-            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetype))
+            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetypeIndex))
             {
                 var comps = new List<ICoherenceComponentData>();
-                comps.Add(new ArchetypeComponent { index = archetype });
+                comps.Add(new ArchetypeComponent { index = archetypeIndex });
                 return comps;
             }
             else

@@ -46,10 +46,10 @@ namespace Coherence.Generated
         {
             // The archetype component is returned only when LODs are used at runtime and the name
             // is in the baked table. Otherwise it warns and returns null.
-            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetype))
+            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetypeIndex))
             {
                 var comps = new List<ICoherenceComponentData>();
-                comps.Add(new ArchetypeComponent { index = archetype });
+                comps.Add(new ArchetypeComponent { index = archetypeIndex });
                 return comps;
             }
             else

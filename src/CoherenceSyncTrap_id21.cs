@@ -45,10 +45,10 @@ namespace Coherence.Generated
         {
             // This needs runtime LODs and a baked archetype entry for this name. With either
             // missing, the result is null and a warning is logged.
-            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetype))
+            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetypeIndex))
             {
                 var comps = new List<ICoherenceComponentData>();
-                comps.Add(new ArchetypeComponent { index = archetype });
+                comps.Add(new ArchetypeComponent { index = archetypeIndex });
                 return comps;
             }
             else

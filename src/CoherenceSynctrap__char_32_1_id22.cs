@@ -46,10 +46,10 @@ namespace Coherence.Generated
         {
             // A single archetype component is returned only when LODs are used at runtime and the
             // name is baked. Otherwise the result is null after a warning.
-            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetype))
+            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetypeIndex))
             {
                 var comps = new List<ICoherenceComponentData>();
-                comps.Add(new ArchetypeComponent { index = archetype });
+                comps.Add(new ArchetypeComponent { index = archetypeIndex });
                 return comps;
             }
             else

@@ -45,10 +45,10 @@ namespace Coherence.Generated
         {
             // This requires runtime LODs and a matching baked archetype name. The warning fires
             // when either is false, and null is returned instead of a list.
-            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetype))
+            if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out int archetypeIndex))
             {
                 var comps = new List<ICoherenceComponentData>();
-                comps.Add(new ArchetypeComponent { index = archetype });
+                comps.Add(new ArchetypeComponent { index = archetypeIndex });
                 return comps;
             }
             else
