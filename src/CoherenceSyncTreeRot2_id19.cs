@@ -38,11 +38,10 @@ namespace Coherence.Generated
             if (coherenceSync.UsesLODsAtRuntime && Archetypes.IndexForName.TryGetValue(coherenceSync.Archetype.ArchetypeName, out var archetypeComponentIndex))
             {
                 var list = new List<ICoherenceComponentData>();
-                var archetypeComponent = new ArchetypeComponent()
+                list.Add(new ArchetypeComponent()
                 {
                     index = archetypeComponentIndex,
-                };
-                list.Add(archetypeComponent);
+                });
                 return list;
             }
             else
