@@ -8,7 +8,7 @@ namespace Coherence.Generated
 
         /// <summary>
         /// This type identifier must stay distinct from the other commands' identifiers, which are
-        /// 0 and 3.
+        /// 0, 2, 3, 4 and 5.
         /// </summary>
         public uint GetComponentType() => 1;
 
