@@ -125,7 +125,6 @@ namespace Coherence.Generated
             this.coherenceSync.Input.internalGetStringState = this.GetStringState;
             this.coherenceSync.Input.internalRequestBuffer = () => inputBuffer;
             this.coherenceSync.Input.internalOnInputReceived += this.OnInput;
-            this.coherenceSync.Input.internalRequestBuffer = () => inputBuffer;
             if (coherenceInput.UseFixedSimulationFrames)
             {
                 coherenceSync.MonoBridge.OnLateFixedNetworkUpdate += this.SendInputState;

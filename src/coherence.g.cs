@@ -545,7 +545,6 @@ public class Binding_6d57491473fb68a4a87f6eca2180c0d4_064cf339_acfa_46a1_bb5e_fb
             this.coherenceSync.Input.internalGetStringState = this.GetStringState;
             this.coherenceSync.Input.internalRequestBuffer = () => inputBuffer;
             this.coherenceSync.Input.internalOnInputReceived += this.OnInput;
-            this.coherenceSync.Input.internalRequestBuffer = () => inputBuffer;
             if (coherenceInput.UseFixedSimulationFrames)
             {
                 coherenceSync.MonoBridge.OnLateFixedNetworkUpdate += this.SendInputState;
